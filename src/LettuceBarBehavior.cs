@@ -1,0 +1,39 @@
+/// <summary>
+/// Scales the frenzy bar by the rabbit's lettuce count, full at four.
+/// </summary>
+[System.Serializable]
+public class LettuceBarBehavior : UnityEngine.MonoBehaviour
+{
+	public float ScaleSize;
+	
+	public float LettuceCount;
+	
+	public virtual new void Start()
+	{
+		var num = 0;
+		var vector = this.transform.localScale;
+		vector.x = num;
+		this.transform.localScale = vector;
+		LettuceCount = 0;
+	}
+	
+	public virtual new void Update()
+	{
+		LettuceCount = UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LettuceCount;
+		// Each lettuce adds 0.18; four or more are clamped to 0.54, which is 4 × 0.18 minus 0.18
+		// for three… clamped width equals 3 × 0.18.
+		ScaleSize = LettuceCount * 0.18f;
+		if (!(LettuceCount < 4))
+		{
+			ScaleSize = 0.54f;
+		}
+		var num = ScaleSize;
+		var vector = this.transform.localScale;
+		vector.x = num;
+		this.transform.localScale = vector;
+	}
+	
+	public virtual new void Main()
+	{
+	}
+}
