@@ -134,7 +134,7 @@ public class WolfieBehavior : MonoBehaviour {
 			// a second to one and a half seconds.
 			WolfKilled = true;
 			
-			if(Mathf.RoundToInt(Time.timeSinceLevelLoad) - TimeWolfKilled >= 1)
+			if(Mathf.RoundToInt(Time.timeSinceLevelLoad) - TimeWolfKilled >= 2)
 				WolfKilled = false;
 		}
 				
