@@ -47,6 +47,10 @@ static class Play {
 		return GameObject.Find(name).transform.position;
 	}
 	
+	public static float Scale (string name) {
+		return GameObject.Find(name).transform.localScale.x;
+	}
+	
 	public static void Put (string name, float x, float y) {
 		GameObject.Find(name).transform.position = new Vector3(x, y, 0);
 	}
