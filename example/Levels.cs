@@ -17,7 +17,7 @@ public static class Levels {
 		}
 		if(level == 1) {
 			Add<MainMenuManager>(Make("Main Camera", 0, 0));
-			Add<MenuCarrotBehavior>(Make("Menu Carrot", -40, 0));
+			Add<MenuCarrotBehavior>(Make("Menu Carrot", -40, 18.91187f));
 		}
 		if(level == 2)
 			Sprite<InstructionsMenuBehavior>("Instructions", 0, 0);
@@ -25,11 +25,11 @@ public static class Levels {
 			Add<CreditsBehavior>(Make("Credits", 0, 0));
 		if(level == 4) {
 			Add<GrasslandsMenuManagerBehavior>(Make("Main Camera", 0, 0));
-			Add<GrasslandsMenuCarrot>(Make("Grasslands Menu Carrot", -40, 0));
+			Add<GrasslandsMenuCarrot>(Make("Grasslands Menu Carrot", -40, 6.270452f));
 		}
 		if(level == 7) {
 			Add<DeepSeaMenuManagerBehavior>(Make("Main Camera", 0, 0));
-			Add<DeepSeaMenuCarrot>(Make("Deep Sea Menu Carrot", -40, 0));
+			Add<DeepSeaMenuCarrot>(Make("Deep Sea Menu Carrot", -40, 21.3739f));
 		}
 		if(level == 5 || level == 6 || level == 8 || level == 9)
 			Add<LevelMenusBehavior>(Make("Level Intro", 0, 0));
