@@ -73,10 +73,7 @@ public class RabbitBehavior : MonoBehaviour {
 			
 		if(!LevelBeaten && !Paused && !BunnyDead)
 		{
-			// Both the frame step and the total are rounded to hundredths, so a frame under 0.005
-			// seconds takes nothing off the clock.
-			TimeToCarrot -= Mathf.Round(Time.deltaTime * 100) / 100;
-			TimeToCarrot = Mathf.Round(TimeToCarrot * 100) / 100;
+			TimeToCarrot -= Time.deltaTime;
 		}
 		
 		// Fractional part of game time: the first half of each second shows walk frame one, the

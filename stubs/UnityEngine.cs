@@ -164,10 +164,6 @@ namespace UnityEngine {
 			return System.Math.Abs(f);
 		}
 		
-		public static float Round (float f) {
-			return (float)System.Math.Round(f);
-		}
-		
 		public static int RoundToInt (float f) {
 			return (int)System.Math.Round(f);
 		}
@@ -175,7 +171,7 @@ namespace UnityEngine {
 	
 	// The host's part: it makes each level through BuildLevel and runs frames with keys held.
 	public static class Engine {
-		public const float FrameTime = 0.02f;
+		public static float FrameTime = 0.02f;
 		public static System.Action<int> BuildLevel;
 		public static readonly List<GameObject> Objects = new List<GameObject>();
 		internal static readonly List<MonoBehaviour> Made = new List<MonoBehaviour>();

@@ -54,6 +54,21 @@ public class LevelTests {
 		Assert.False(Play.Get<AudioSource>("Variable Holder").mute);
 	}
 	
+	[Fact]
+	public void CountdownTakesASecondASecondAtAnyFrameRate () {
+		Play.IntoLevel(0, 0);
+		try {
+			Engine.FrameTime = 1 / 60f;
+			Play.Frames("", 60);
+			Assert.Equal(8.98f, Play.Rabbit.TimeToCarrot, 0.001f);
+			Engine.FrameTime = 1 / 250f;
+			Play.Frames("", 250);
+			Assert.Equal(7.98f, Play.Rabbit.TimeToCarrot, 0.001f);
+		} finally {
+			Engine.FrameTime = 0.02f;
+		}
+	}
+	
 	[Theory]
 	[InlineData(0, 15)]
 	[InlineData(1, 30)]
