@@ -57,6 +57,7 @@ public class LevelTests {
 	[Fact]
 	public void CountdownTakesASecondASecondAtAnyFrameRate () {
 		Play.IntoLevel(0, 0);
+		var frameTime = Engine.FrameTime;
 		try {
 			Engine.FrameTime = 1 / 60f;
 			Play.Frames("", 60);
@@ -65,7 +66,7 @@ public class LevelTests {
 			Play.Frames("", 250);
 			Assert.Equal(7.98f, Play.Rabbit.TimeToCarrot, 0.001f);
 		} finally {
-			Engine.FrameTime = 0.02f;
+			Engine.FrameTime = frameTime;
 		}
 	}
 	
