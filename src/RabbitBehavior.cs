@@ -107,17 +107,17 @@ public class RabbitBehavior : MonoBehaviour {
 		
 			if(Input.GetKey("w") || Input.GetKey("up")) {
 				var YPos = transform.position.y + 2;
-				var YPosi = transform.position;
-				YPosi.y = YPos;
-				transform.position = YPosi;
+				var Pos = transform.position;
+				Pos.y = YPos;
+				transform.position = Pos;
 				Moving = true;
 			}
 		
 			if(Input.GetKey("s") || Input.GetKey("down")) {
-				var YPosit = transform.position.y - 2;
-				var YPosit1 = transform.position;
-				YPosit1.y = YPosit;
-				transform.position = YPosit1;
+				var YPos = transform.position.y - 2;
+				var Pos = transform.position;
+				Pos.y = YPos;
+				transform.position = Pos;
 				Moving = true;
 			}
 		}

@@ -36,9 +36,9 @@ public class WolfieBehavior : MonoBehaviour {
 	// Use this for initialization
 	public void Start () {
 		// Random spawn keeps one unit inside the rabbit's clamp box.
-		var RandoomX = Random.Range(-269f, 269f);
+		var RandomX = Random.Range(-269f, 269f);
 		var ChangeXPos = transform.position;
-		ChangeXPos.x = RandoomX;
+		ChangeXPos.x = RandomX;
 		transform.position = ChangeXPos;
 		var RandomY = Random.Range(-445f, 445f);
 		var ChangeYPos = transform.position;
