@@ -16,7 +16,7 @@ public class AngryMusicBehavior : UnityEngine.MonoBehaviour
 		var flag = true;
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().Angry == flag && AngryMusicPlayed == false)
 		{
-			(this.GetComponent<UnityEngine.AudioSource>() as UnityEngine.AudioSource).Play();
+			this.GetComponent<UnityEngine.AudioSource>().Play();
 			// Set right after Play so the clip is started only once while Angry stays true.
 			AngryMusicPlayed = true;
 		}

@@ -18,11 +18,11 @@ public class BackgroundBehavior : UnityEngine.MonoBehaviour
 		// Level 0 uses Grass and level 1 uses Water.
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 0)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = Grass;
+			this.GetComponent<UnityEngine.Renderer>().material = Grass;
 		}
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 1)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = Water;
+			this.GetComponent<UnityEngine.Renderer>().material = Water;
 		}
 	}
 	

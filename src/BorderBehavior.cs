@@ -18,11 +18,11 @@ public class BorderBehavior : UnityEngine.MonoBehaviour
 		// Level 0 uses Trees and level 1 uses Anchors.
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 0)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = Trees;
+			this.GetComponent<UnityEngine.Renderer>().material = Trees;
 		}
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 1)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = Anchors;
+			this.GetComponent<UnityEngine.Renderer>().material = Anchors;
 		}
 	}
 	

@@ -16,11 +16,11 @@ public class CarrotBarTextureBehavior : UnityEngine.MonoBehaviour
 	{
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 0)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = Orange;
+			this.GetComponent<UnityEngine.Renderer>().material = Orange;
 		}
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 1)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = Yellow;
+			this.GetComponent<UnityEngine.Renderer>().material = Yellow;
 		}
 	}
 	

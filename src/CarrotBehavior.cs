@@ -34,9 +34,9 @@ public class CarrotBehavior : UnityEngine.MonoBehaviour
 		{
 			// Checking that the renderer is still enabled keeps one item from being counted more
 			// than once.
-			if (!(UnityEngine.Mathf.Abs(this.transform.position.y - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.y) > 15) && (this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).enabled == flag)
+			if (!(UnityEngine.Mathf.Abs(this.transform.position.y - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.y) > 15) && this.GetComponent<UnityEngine.Renderer>().enabled == flag)
 			{
-				(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).enabled = false;
+				this.GetComponent<UnityEngine.Renderer>().enabled = false;
 				// Hiding the renderer is the only record that it was eaten; the object itself
 				// stays in the scene.
 				UnityEngine.GameObject.Find("Carrot Bar Orange Scale Point").GetComponent<CarrotBarBehavior>().CarrotCount = UnityEngine.GameObject.Find("Carrot Bar Orange Scale Point").GetComponent<CarrotBarBehavior>().CarrotCount + 1;
@@ -48,11 +48,11 @@ public class CarrotBehavior : UnityEngine.MonoBehaviour
 		// Level 0 shows the carrot texture and level 1 the shell texture.
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 0)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = CarrotTexture;
+			this.GetComponent<UnityEngine.Renderer>().material = CarrotTexture;
 		}
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 1)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = ShellTexture;
+			this.GetComponent<UnityEngine.Renderer>().material = ShellTexture;
 		}
 	}
 }

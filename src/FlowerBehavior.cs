@@ -55,7 +55,7 @@ public class FlowerBehavior : UnityEngine.MonoBehaviour
 			{
 				if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 0)
 				{
-					var flowerRenderer = this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer;
+					var flowerRenderer = this.GetComponent<UnityEngine.Renderer>();
 					// Range with int bounds excludes the upper bound, so this picks index 0 to 3
 					// among the four flowers.
 					object flowerMaterial = FlowerArray[UnityEngine.Random.Range(0, 4)];
@@ -69,7 +69,7 @@ public class FlowerBehavior : UnityEngine.MonoBehaviour
 				}
 				if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 1)
 				{
-					var fishRenderer = this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer;
+					var fishRenderer = this.GetComponent<UnityEngine.Renderer>();
 					// Picks index 0 to 2 among the three fish.
 					object fishMaterial = FishArray[UnityEngine.Random.Range(0, 3)];
 					if (!(fishMaterial is UnityEngine.Material))

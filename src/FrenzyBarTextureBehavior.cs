@@ -16,11 +16,11 @@ public class FrenzyBarTextureBehavior : UnityEngine.MonoBehaviour
 	{
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 0)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = Green;
+			this.GetComponent<UnityEngine.Renderer>().material = Green;
 		}
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 1)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = Brown;
+			this.GetComponent<UnityEngine.Renderer>().material = Brown;
 		}
 	}
 	

@@ -23,7 +23,7 @@ public class InstructionsMenuBehavior : UnityEngine.MonoBehaviour
 	
 	public virtual new void Update()
 	{
-		var screenRenderer = this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer;
+		var screenRenderer = this.GetComponent<UnityEngine.Renderer>();
 		// ScreenNumber indexes the screen array and stays 0 or 1, because it only increments from
 		// 0.
 		object screenMaterial = InstructionScreens[ScreenNumber];

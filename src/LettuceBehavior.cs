@@ -32,9 +32,9 @@ public class LettuceBehavior : UnityEngine.MonoBehaviour
 		if (!(UnityEngine.Mathf.Abs(this.transform.position.x - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.x) > 15))
 		{
 			// The enabled check keeps one lettuce from being counted twice.
-			if (!(UnityEngine.Mathf.Abs(this.transform.position.y - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.y) > 15) && (this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).enabled == flag)
+			if (!(UnityEngine.Mathf.Abs(this.transform.position.y - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.y) > 15) && this.GetComponent<UnityEngine.Renderer>().enabled == flag)
 			{
-				(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).enabled = false;
+				this.GetComponent<UnityEngine.Renderer>().enabled = false;
 				// Lettuce feeds the frenzy bar through the rabbit's count.
 				UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LettuceCount = UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LettuceCount + 1;
 				// Also counts toward the carrot requirement, like a carrot.
@@ -46,11 +46,11 @@ public class LettuceBehavior : UnityEngine.MonoBehaviour
 		// Level 0 shows lettuce and level 1 shows a chest.
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 0)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = LettuceTexture;
+			this.GetComponent<UnityEngine.Renderer>().material = LettuceTexture;
 		}
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 1)
 		{
-			(this.GetComponent<UnityEngine.Renderer>() as UnityEngine.Renderer).material = ChestTexture;
+			this.GetComponent<UnityEngine.Renderer>().material = ChestTexture;
 		}
 	}
 }

@@ -14,7 +14,7 @@ public class MeadowMusicBehavior : UnityEngine.MonoBehaviour
 	{
 		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelNumber == 0 && MeadowMusicPlayed == false)
 		{
-			(this.GetComponent<UnityEngine.AudioSource>() as UnityEngine.AudioSource).Play();
+			this.GetComponent<UnityEngine.AudioSource>().Play();
 			// Keeps the clip from restarting on later frames.
 			MeadowMusicPlayed = true;
 		}

@@ -12,11 +12,11 @@ public class MenuMusicBehavior : UnityEngine.MonoBehaviour
 	{
 		if (UnityEngine.Application.loadedLevel == 10)
 		{
-			(this.GetComponent<UnityEngine.AudioSource>() as UnityEngine.AudioSource).mute = true;
+			this.GetComponent<UnityEngine.AudioSource>().mute = true;
 		}
 		if (UnityEngine.Application.loadedLevel != 10)
 		{
-			(this.GetComponent<UnityEngine.AudioSource>() as UnityEngine.AudioSource).mute = false;
+			this.GetComponent<UnityEngine.AudioSource>().mute = false;
 		}
 	}
 	

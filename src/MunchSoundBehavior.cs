@@ -15,7 +15,7 @@ public class MunchSoundBehavior : UnityEngine.MonoBehaviour
 		var flag = true;
 		if (PlayMunchSound == flag)
 		{
-			(this.GetComponent<UnityEngine.AudioSource>() as UnityEngine.AudioSource).Play();
+			this.GetComponent<UnityEngine.AudioSource>().Play();
 			// Cleared after playing, so pickups in the same frame yield a single play.
 			PlayMunchSound = false;
 		}
