@@ -13,8 +13,7 @@ public class AngryMusicBehavior : UnityEngine.MonoBehaviour
 	
 	public virtual new void Update()
 	{
-		var flag = true;
-		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().Angry == flag && AngryMusicPlayed == false)
+		if (UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().Angry == true && AngryMusicPlayed == false)
 		{
 			this.GetComponent<UnityEngine.AudioSource>().Play();
 			// Set right after Play so the clip is started only once while Angry stays true.

@@ -28,13 +28,12 @@ public class CarrotBehavior : UnityEngine.MonoBehaviour
 	
 	public virtual new void Update()
 	{
-		var flag = true;
 		// The rabbit eats this item when within 15 units on both x and y at once.
 		if (!(UnityEngine.Mathf.Abs(this.transform.position.x - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.x) > 15))
 		{
 			// Checking that the renderer is still enabled keeps one item from being counted more
 			// than once.
-			if (!(UnityEngine.Mathf.Abs(this.transform.position.y - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.y) > 15) && this.GetComponent<UnityEngine.Renderer>().enabled == flag)
+			if (!(UnityEngine.Mathf.Abs(this.transform.position.y - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.y) > 15) && this.GetComponent<UnityEngine.Renderer>().enabled == true)
 			{
 				this.GetComponent<UnityEngine.Renderer>().enabled = false;
 				// Hiding the renderer is the only record that it was eaten; the object itself

@@ -27,12 +27,11 @@ public class LettuceBehavior : UnityEngine.MonoBehaviour
 	
 	public virtual new void Update()
 	{
-		var flag = true;
 		// Eaten when within 15 units on both x and y.
 		if (!(UnityEngine.Mathf.Abs(this.transform.position.x - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.x) > 15))
 		{
 			// The enabled check keeps one lettuce from being counted twice.
-			if (!(UnityEngine.Mathf.Abs(this.transform.position.y - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.y) > 15) && this.GetComponent<UnityEngine.Renderer>().enabled == flag)
+			if (!(UnityEngine.Mathf.Abs(this.transform.position.y - UnityEngine.GameObject.Find("Rabbit of Caerbannog").transform.position.y) > 15) && this.GetComponent<UnityEngine.Renderer>().enabled == true)
 			{
 				this.GetComponent<UnityEngine.Renderer>().enabled = false;
 				// Lettuce feeds the frenzy bar through the rabbit's count.

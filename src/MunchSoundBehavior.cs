@@ -12,8 +12,7 @@ public class MunchSoundBehavior : UnityEngine.MonoBehaviour
 	
 	public virtual new void Update()
 	{
-		var flag = true;
-		if (PlayMunchSound == flag)
+		if (PlayMunchSound == true)
 		{
 			this.GetComponent<UnityEngine.AudioSource>().Play();
 			// Cleared after playing, so pickups in the same frame yield a single play.
