@@ -14,9 +14,8 @@ public class CarrotBarBehavior : UnityEngine.MonoBehaviour
 	public virtual new void Start()
 	{
 		// The bar starts with zero width before anything is eaten.
-		var num = 0;
 		var vector = this.transform.localScale;
-		vector.x = num;
+		vector.x = 0;
 		this.transform.localScale = vector;
 		CarrotCount = 0;
 		// Copied once at start, so the requirement must be set on the Variable Holder before this
@@ -41,9 +40,8 @@ public class CarrotBarBehavior : UnityEngine.MonoBehaviour
 			ScaleSize = ((float)0.53f);
 			UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelBeaten = true;
 		}
-		var num = ScaleSize;
 		var vector = this.transform.localScale;
-		vector.x = num;
+		vector.x = ScaleSize;
 		this.transform.localScale = vector;
 	}
 	

@@ -16,13 +16,11 @@ public class CarrotBehavior : UnityEngine.MonoBehaviour
 	public virtual new void Start()
 	{
 		// Spawn range is ±269 on x and ±445 on y; z keeps its scene value.
-		var x = UnityEngine.Random.Range(-269.0f, 269.0f);
 		var position = this.transform.position;
-		position.x = x;
+		position.x = UnityEngine.Random.Range(-269.0f, 269.0f);
 		this.transform.position = position;
-		var y = UnityEngine.Random.Range(-445.0f, 445.0f);
 		position = this.transform.position;
-		position.y = y;
+		position.y = UnityEngine.Random.Range(-445.0f, 445.0f);
 		this.transform.position = position;
 	}
 	

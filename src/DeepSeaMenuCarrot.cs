@@ -13,16 +13,14 @@ public class DeepSeaMenuCarrot : UnityEngine.MonoBehaviour
 		// Entry 0 sits at y 21.37 and entry 1 at y 6.06.
 		if (UnityEngine.GameObject.Find("Main Camera").GetComponent<DeepSeaMenuManagerBehavior>().DeepSeaMenuSelectionNumber == 0)
 		{
-			var num = 21.3739f;
 			var vector = this.transform.position;
-			vector.y = num;
+			vector.y = 21.3739f;
 			this.transform.position = vector;
 		}
 		if (UnityEngine.GameObject.Find("Main Camera").GetComponent<DeepSeaMenuManagerBehavior>().DeepSeaMenuSelectionNumber == 1)
 		{
-			var num = 6.055792f;
 			var vector = this.transform.position;
-			vector.y = num;
+			vector.y = 6.055792f;
 			this.transform.position = vector;
 		}
 	}

@@ -37,13 +37,11 @@ public class FlowerBehavior : UnityEngine.MonoBehaviour
 	public virtual new void Start()
 	{
 		// Uses the same spawn ranges as the collectibles: ±269 on x, ±445 on y.
-		var x = UnityEngine.Random.Range(-269.0f, 269.0f);
 		var position = this.transform.position;
-		position.x = x;
+		position.x = UnityEngine.Random.Range(-269.0f, 269.0f);
 		this.transform.position = position;
-		var y = UnityEngine.Random.Range(-445.0f, 445.0f);
 		position = this.transform.position;
-		position.y = y;
+		position.y = UnityEngine.Random.Range(-445.0f, 445.0f);
 		this.transform.position = position;
 	}
 	

@@ -13,16 +13,14 @@ public class GrasslandsMenuCarrot : UnityEngine.MonoBehaviour
 		// Entry 0 sits at y 6.27 and entry 1 at y -9.24.
 		if (UnityEngine.GameObject.Find("Main Camera").GetComponent<GrasslandsMenuManagerBehavior>().GrasslandsMenuSelectionNumber == 0)
 		{
-			var num = 6.270452f;
 			var vector = this.transform.position;
-			vector.y = num;
+			vector.y = 6.270452f;
 			this.transform.position = vector;
 		}
 		if (UnityEngine.GameObject.Find("Main Camera").GetComponent<GrasslandsMenuManagerBehavior>().GrasslandsMenuSelectionNumber == 1)
 		{
-			var num = -9.239857f;
 			var vector = this.transform.position;
-			vector.y = num;
+			vector.y = -9.239857f;
 			this.transform.position = vector;
 		}
 	}

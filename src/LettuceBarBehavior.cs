@@ -10,9 +10,8 @@ public class LettuceBarBehavior : UnityEngine.MonoBehaviour
 	
 	public virtual new void Start()
 	{
-		var num = 0;
 		var vector = this.transform.localScale;
-		vector.x = num;
+		vector.x = 0;
 		this.transform.localScale = vector;
 		LettuceCount = 0;
 	}
@@ -27,9 +26,8 @@ public class LettuceBarBehavior : UnityEngine.MonoBehaviour
 		{
 			ScaleSize = 0.54f;
 		}
-		var num = ScaleSize;
 		var vector = this.transform.localScale;
-		vector.x = num;
+		vector.x = ScaleSize;
 		this.transform.localScale = vector;
 	}
 	

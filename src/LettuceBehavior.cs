@@ -15,13 +15,11 @@ public class LettuceBehavior : UnityEngine.MonoBehaviour
 	public virtual new void Start()
 	{
 		// Spawn range is ±269 on x and ±445 on y, matching carrots.
-		var x = UnityEngine.Random.Range(-269.0f, 269.0f);
 		var position = this.transform.position;
-		position.x = x;
+		position.x = UnityEngine.Random.Range(-269.0f, 269.0f);
 		this.transform.position = position;
-		var y = UnityEngine.Random.Range(-445.0f, 445.0f);
 		position = this.transform.position;
-		position.y = y;
+		position.y = UnityEngine.Random.Range(-445.0f, 445.0f);
 		this.transform.position = position;
 	}
 	

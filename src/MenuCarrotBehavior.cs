@@ -13,30 +13,26 @@ public class MenuCarrotBehavior : UnityEngine.MonoBehaviour
 		// Entries 0 to 3 sit at y 18.91, 3.19, -10.27 and -24.25.
 		if (UnityEngine.GameObject.Find("Main Camera").GetComponent<MainMenuManager>().MainMenuSelectionNumber == 0)
 		{
-			var num = 18.91187f;
 			var vector = this.transform.position;
-			vector.y = num;
+			vector.y = 18.91187f;
 			this.transform.position = vector;
 		}
 		if (UnityEngine.GameObject.Find("Main Camera").GetComponent<MainMenuManager>().MainMenuSelectionNumber == 1)
 		{
-			var num = 3.192579f;
 			var vector = this.transform.position;
-			vector.y = num;
+			vector.y = 3.192579f;
 			this.transform.position = vector;
 		}
 		if (UnityEngine.GameObject.Find("Main Camera").GetComponent<MainMenuManager>().MainMenuSelectionNumber == 2)
 		{
-			var num = -10.27379f;
 			var vector = this.transform.position;
-			vector.y = num;
+			vector.y = -10.27379f;
 			this.transform.position = vector;
 		}
 		if (UnityEngine.GameObject.Find("Main Camera").GetComponent<MainMenuManager>().MainMenuSelectionNumber == 3)
 		{
-			var num = -24.24814f;
 			var vector = this.transform.position;
-			vector.y = num;
+			vector.y = -24.24814f;
 			this.transform.position = vector;
 		}
 	}
