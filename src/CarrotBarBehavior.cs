@@ -26,18 +26,18 @@ public class CarrotBarBehavior : UnityEngine.MonoBehaviour
 	public virtual new void Update()
 	{
 		// Half scale at a full count; for example 6 of 15 gives 0.2.
-		ScaleSize = ((float)((CarrotCount / CarrotRequirement) / 2));
+		ScaleSize = (CarrotCount / CarrotRequirement) / 2;
 		// Any nonzero count gets a small extra width; for example 6 of 15 gives 0.2 + 1/15/2.5 ≈
 		// 0.227.
-		if (((double)CarrotCount) != ((double)0))
+		if (CarrotCount != 0)
 		{
-			ScaleSize = ((float)(((CarrotCount / CarrotRequirement) / 2) + ((1 / CarrotRequirement) / 2.5f)));
+			ScaleSize = ((CarrotCount / CarrotRequirement) / 2) + ((1 / CarrotRequirement) / 2.5f);
 		}
 		// At or past the requirement the width is clamped to 0.53 and LevelBeaten is set again
 		// each frame.
-		if (!((double)CarrotCount < (double)CarrotRequirement))
+		if (!(CarrotCount < CarrotRequirement))
 		{
-			ScaleSize = ((float)0.53f);
+			ScaleSize = 0.53f;
 			UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LevelBeaten = true;
 		}
 		var vector = this.transform.localScale;
