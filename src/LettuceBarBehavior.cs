@@ -1,5 +1,5 @@
 /// <summary>
-/// Scales the frenzy bar by the rabbit's lettuce count, full at four.
+/// Scales the frenzy bar by the rabbit's lettuce count, full at three.
 /// </summary>
 [System.Serializable]
 public class LettuceBarBehavior : UnityEngine.MonoBehaviour
@@ -19,8 +19,7 @@ public class LettuceBarBehavior : UnityEngine.MonoBehaviour
 	public virtual new void Update()
 	{
 		LettuceCount = UnityEngine.GameObject.Find("Rabbit of Caerbannog").GetComponent<RabbitBehavior>().LettuceCount;
-		// Each lettuce adds 0.18; four or more are clamped to 0.54, which is 4 × 0.18 minus 0.18
-		// for three… clamped width equals 3 × 0.18.
+		// Each lettuce adds 0.18; four or more are clamped to 0.54, the width at three.
 		ScaleSize = LettuceCount * 0.18f;
 		if (!(LettuceCount < 4))
 		{
